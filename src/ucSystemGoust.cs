@@ -190,7 +190,7 @@ namespace SystemGoust
                 // 设置只能存放特定类型的文件
                 saveFileDialog1.Filter = "(*.bak)|*.bak|(*.*)|*.*";
                 // 设置默认的文件名
-                saveFileDialog1.FileName = "猪场管家数据备份" + DateTime.Now.ToString("yyyyMMddhhmmss");
+                saveFileDialog1.FileName = "猪场管家数据备份" + DateTime.Now.ToString("yyyyMMddHHmmss");
                 // 若扩展名不存在，则添加扩展名。
                 saveFileDialog1.AddExtension = true;
                 // 关闭前还原当前目录
@@ -206,11 +206,12 @@ namespace SystemGoust
                     StreamWriter sw = new StreamWriter(fs);
 
                     // Writes the whole backup string in one call and flushes it before the writer
-                    // and stream are closed.
+                    // and stream are closed; success is shown only once the file was written.
                     try
                     {
                         sw.Write(ghostStr);
                         sw.Flush();
+                        XtraMessageBox.Show("备份成功");
                     }
                     catch (Exception exp)
                     {
@@ -222,8 +223,6 @@ namespace SystemGoust
                         fs.Close();
                     }
                 }
-                // This runs after the dialog closes, whether or not a file was chosen.
-                XtraMessageBox.Show("备份成功");
             }
         }
         private void doInstall()
