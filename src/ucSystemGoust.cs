@@ -86,15 +86,17 @@ namespace SystemGoust
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
-                // 以只读方式打开所选文件
-                FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Open, FileAccess.Read);
-
-                // 创建读取的 StreamReader 流
-                StreamReader sw = new StreamReader(fs);
-
+                FileStream fs = null;
+                StreamReader sw = null;
                 try
                 {
-                    saveFileDialog1.OpenFile();
+                    // 以只读方式打开所选文件
+                    fs = new FileStream(saveFileDialog1.FileName, FileMode.Open, FileAccess.Read);
+
+                    // 创建读取的 StreamReader 流
+                    sw = new StreamReader(fs);
+
+                    saveFileDialog1.OpenFile().Close();
                     // Reads the file one line at a time and adds CRLF after each line. A file
                     // holding "a\nb" becomes "a\r\nb\r\n", so the string sent can differ from the
                     // file's exact bytes.
@@ -110,14 +112,18 @@ namespace SystemGoust
                 catch (Exception exp)
                 {
                     System.Windows.Forms.MessageBox.Show(exp.Message.ToString());
+                    // A file that could not be read leaves nothing to restore, neither its partial
+                    // lines nor an earlier backup.
+                    ghostStr = "";
                 }
                 finally
                 {
                     // Closes the reader before the stream that it wraps.
-                    sw.Close();
-                    fs.Close();
+                    if (sw != null) sw.Close();
+                    if (fs != null) fs.Close();
                 }
-                // An empty file leaves ghostStr empty, so the restore is skipped without asking.
+                // An empty or unreadable file leaves ghostStr empty, so the restore is skipped
+                // without asking.
                 if (!string.IsNullOrEmpty(ghostStr) && XtraMessageBox.Show("数据还原，将会还原到所选文件的数据，确认需要还原？", " 确认信息 ", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     _AsyncInstall.run();
@@ -199,16 +205,19 @@ namespace SystemGoust
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
 
-                    //创建真实的文件（若路径真实存在，并且该文件已经存在，会自动覆盖）
-                    FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
-
-                    // 创建只写的 StreamWriter 流
-                    StreamWriter sw = new StreamWriter(fs);
-
+                    FileStream fs = null;
+                    StreamWriter sw = null;
                     // Writes the whole backup string in one call and flushes it before the writer
-                    // and stream are closed; success is shown only once the file was written.
+                    // and stream are closed; success is shown only once the file was written, and
+                    // a location that cannot be written shows its error.
                     try
                     {
+                        //创建真实的文件（若路径真实存在，并且该文件已经存在，会自动覆盖）
+                        fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
+
+                        // 创建只写的 StreamWriter 流
+                        sw = new StreamWriter(fs);
+
                         sw.Write(ghostStr);
                         sw.Flush();
                         XtraMessageBox.Show("备份成功");
@@ -219,8 +228,8 @@ namespace SystemGoust
                     }
                     finally
                     {
-                        sw.Close();
-                        fs.Close();
+                        if (sw != null) sw.Close();
+                        if (fs != null) fs.Close();
                     }
                 }
             }

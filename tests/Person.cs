@@ -20,7 +20,7 @@ namespace SystemGoust.Tests
         /// 点击按钮并回答对话框
         /// </summary>
         /// <param name="button">按钮文字</param>
-        /// <param name="answers">消息框回答 "Yes"/"No"/"OK"，文件对话框回答文件路径，或 "Cancel"</param>
+        /// <param name="answers">消息框回答 "Yes"/"No"/"OK"，文件对话框回答文件路径，或 "Cancel"；没有对话框时，按钮文字再点击同一控件的按钮</param>
         /// <returns>依次显示的消息文字和文件对话框标题</returns>
         public static List<string> Click(string button, params string[] answers)
         {
@@ -39,7 +39,14 @@ namespace SystemGoust.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
                 if (dialog == null)
                 {
-                    if ((queue.Count == 0 && DateTime.Now - quietSince > _Quiet) || DateTime.Now > limit)
+                    Button next = queue.Count > 0 ? controls(uc).OfType<Button>().FirstOrDefault(b => b.Text == queue.Peek()) : null;
+                    if (next != null)
+                    {
+                        // 在消息循环中点击，不在计时器事件里等待对话框
+                        queue.Dequeue();
+                        form.BeginInvoke((MethodInvoker)next.PerformClick);
+                    }
+                    else if ((queue.Count == 0 && DateTime.Now - quietSince > _Quiet) || DateTime.Now > limit)
                     {
                         timer.Stop();
                         form.Close();

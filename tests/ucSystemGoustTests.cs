@@ -53,6 +53,15 @@ namespace SystemGoust.Tests
             Assert.Equal(new[] { "Open", AskRestore, "还原成功" }, seen);
             // 控件在每行后加 CRLF；Mono 的 WCF 写消息时把 CRLF 写成 LF
             Assert.Equal("甲\n乙\n", File.ReadAllText(_Service.DeptFile(2)).Replace("\r\n", "\n"));
+
+            // 备份后所选文件无法读取（被占用）：只显示错误，不把刚备份的数据还原回去
+            using (new FileStream(bak, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                seen = Person.Click("数据备份", "Yes", tempPath(".bak"), "OK", "数据还原", bak, "OK");
+            }
+            Assert.Equal(5, seen.Count);
+            Assert.Equal("Open", seen[3]);
+            Assert.Contains(bak, seen[4]);
         }
 
         [Fact]
