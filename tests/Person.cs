@@ -20,12 +20,12 @@ namespace SystemGoust.Tests
         /// 点击按钮并回答对话框
         /// </summary>
         /// <param name="button">按钮文字</param>
-        /// <param name="answers">消息框回答 "Yes"/"No"/"OK"，文件对话框回答文件路径，或 "Cancel"；没有对话框时，按钮文字再点击同一控件的按钮</param>
+        /// <param name="answers">消息框回答 "Yes"/"No"/"OK"，文件对话框回答文件路径，或 "Cancel"；没有对话框时，按钮文字点击同一控件的下一个按钮</param>
         /// <returns>依次显示的消息文字和文件对话框标题</returns>
         public static List<string> Click(string button, params string[] answers)
         {
             List<string> seen = new List<string>();
-            Queue<string> queue = new Queue<string>(answers);
+            Queue<string> queue = new Queue<string>(new[] { button }.Concat(answers));
             Form form = new Form();
             ucSystemGoust uc = new ucSystemGoust(form);
             uc.Dock = DockStyle.Fill;
@@ -45,6 +45,7 @@ namespace SystemGoust.Tests
                         // 在消息循环中点击，不在计时器事件里等待对话框
                         queue.Dequeue();
                         form.BeginInvoke((MethodInvoker)next.PerformClick);
+                        quietSince = DateTime.Now;
                     }
                     else if ((queue.Count == 0 && DateTime.Now - quietSince > _Quiet) || DateTime.Now > limit)
                     {
@@ -69,11 +70,7 @@ namespace SystemGoust.Tests
                 }
                 quietSince = DateTime.Now;
             };
-            form.Shown += (s, e) =>
-            {
-                timer.Start();
-                controls(uc).OfType<Button>().First(b => b.Text == button).PerformClick();
-            };
+            form.Shown += (s, e) => timer.Start();
             Application.Run(form);
             timer.Dispose();
             return seen;
