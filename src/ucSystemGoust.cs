@@ -77,36 +77,36 @@ namespace SystemGoust
         private void simpleButton2_Click(object sender, EventArgs e)
         {
             // 打开一个文件选择对话框
-            OpenFileDialog saveFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
             // 设置只能存放特定类型的文件
-            saveFileDialog1.Filter = "(*.bak)|*.bak|(*.*)|*.*";
+            openFileDialog1.Filter = "(*.bak)|*.bak|(*.*)|*.*";
             // 关闭前还原当前目录
-            saveFileDialog1.RestoreDirectory = true;
+            openFileDialog1.RestoreDirectory = true;
             // 打开文件对话框
-            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
                 FileStream fs = null;
-                StreamReader sw = null;
+                StreamReader sr = null;
                 try
                 {
                     // 以只读方式打开所选文件
-                    fs = new FileStream(saveFileDialog1.FileName, FileMode.Open, FileAccess.Read);
+                    fs = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
 
                     // 创建读取的 StreamReader 流
-                    sw = new StreamReader(fs);
+                    sr = new StreamReader(fs);
 
-                    saveFileDialog1.OpenFile().Close();
+                    openFileDialog1.OpenFile().Close();
                     // Reads the file one line at a time and adds CRLF after each line. A file
                     // holding "a\nb" becomes "a\r\nb\r\n", so the string sent can differ from the
                     // file's exact bytes.
-                    string readstr = sw.ReadLine();
+                    string readstr = sr.ReadLine();
                     // Clears the previous backup so that only this file's lines are sent.
                     ghostStr = "";
                     while (readstr != null)
                     {
                         ghostStr += readstr + "\r\n";
-                        readstr = sw.ReadLine();
+                        readstr = sr.ReadLine();
                     }
                 }
                 catch (Exception exp)
@@ -119,7 +119,7 @@ namespace SystemGoust
                 finally
                 {
                     // Closes the reader before the stream that it wraps.
-                    if (sw != null) sw.Close();
+                    if (sr != null) sr.Close();
                     if (fs != null) fs.Close();
                 }
                 // An empty or unreadable file leaves ghostStr empty, so the restore is skipped
