@@ -111,7 +111,7 @@ namespace SystemGoust
                 }
                 catch (Exception exp)
                 {
-                    System.Windows.Forms.MessageBox.Show(exp.Message.ToString());
+                    System.Windows.Forms.MessageBox.Show(exp.Message);
                     // A file that could not be read leaves nothing to restore, neither its partial
                     // lines nor an earlier backup.
                     ghostStr = "";
@@ -224,7 +224,7 @@ namespace SystemGoust
                     }
                     catch (Exception exp)
                     {
-                        System.Windows.Forms.MessageBox.Show(exp.Message.ToString());
+                        System.Windows.Forms.MessageBox.Show(exp.Message);
                     }
                     finally
                     {
