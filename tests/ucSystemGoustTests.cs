@@ -5,7 +5,7 @@ using Xunit;
 namespace SystemGoust.Tests
 {
     /// <summary>
-    /// 数据备份（J1）与数据还原（J2），通过宿主窗体中的控件和真实的 SSystemClient
+    /// 数据备份与数据还原，通过宿主窗体中的控件和真实的 SSystemClient
     /// </summary>
     public class ucSystemGoustTests : IClassFixture<ServiceFixture>
     {
