@@ -96,7 +96,6 @@ namespace SystemGoust
                     // 创建读取的 StreamReader 流
                     sr = new StreamReader(fs);
 
-                    openFileDialog1.OpenFile().Close();
                     // Reads the file one line at a time and adds CRLF after each line. A file
                     // holding "a\nb" becomes "a\r\nb\r\n", so the string sent can differ from the
                     // file's exact bytes.
